@@ -1,0 +1,33 @@
+namespace BloggerAutoPoster.Common.Toolkit
+{
+    using System.Reflection;
+    using Microsoft.Win32;
+
+    /// <summary>
+    /// Starts the program when the current user logs on: a value named after the program, holding
+    /// its exe path, under the user's Run key.
+    /// </summary>
+    public static class RunOnWindowsStartup
+    {
+        private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+        private static readonly Assembly Program = typeof(RunOnWindowsStartup).Assembly;
+
+        public static void Do()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(RunKey))
+                key.SetValue(Program.GetName().Name, Program.Location);
+        }
+
+        public static void Undo()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(RunKey))
+                key.DeleteValue(Program.GetName().Name, false);
+        }
+
+        public static bool IsEnabled()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(RunKey))
+                return key != null && key.GetValue(Program.GetName().Name) != null;
+        }
+    }
+}
