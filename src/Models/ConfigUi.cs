@@ -50,7 +50,7 @@ namespace BloggerAutoPoster.Infrastructure.Models
         private string _googlePlusUserId;
 
         /// <summary>
-        /// Filled the same way as FeedToParse: entries are joined with no separator.
+        /// Filled the same way as FeedToParse: entries are joined with a comma.
         /// </summary>
         public string GooglePlusUserId
         {

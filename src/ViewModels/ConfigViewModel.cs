@@ -85,14 +85,13 @@ namespace BloggerAutoPoster.Infrastructure.ViewModels
         {
             var serviceConfig = new ServiceConfig(true);
 
-            // The lists are joined with no separator, e.g. ["a", "b"] becomes "ab". Aggregate
-            // throws InvalidOperationException on an empty list, so loading fails when either list
-            // has no entries.
+            // The lists are joined with the comma that ServiceConfig splits on, e.g. ["a", "b"]
+            // becomes "a,b"; an empty list gives "".
             ConfigUiData = new ConfigUi
             {
                 BlogUrl = serviceConfig.BlogUrl,
-                FeedToParse = serviceConfig.FeedToParse.Aggregate((s1, s2) => s1 + s2),
-                GooglePlusUserId = serviceConfig.GooglePlusUserId.Aggregate((s1, s2) => s1 + s2),
+                FeedToParse = string.Join(",", serviceConfig.FeedToParse),
+                GooglePlusUserId = string.Join(",", serviceConfig.GooglePlusUserId),
                 IsProxyEnabled = serviceConfig.IsProxyEnabled,
                 Password = serviceConfig.Password,
                 PostAt = serviceConfig.PostAt,
