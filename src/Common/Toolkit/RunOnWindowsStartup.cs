@@ -11,23 +11,24 @@ namespace BloggerAutoPoster.Common.Toolkit
     {
         private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
         private static readonly Assembly Program = typeof(RunOnWindowsStartup).Assembly;
+        private static readonly string ValueName = Program.GetName().Name;
 
         public static void Do()
         {
             using (var key = Registry.CurrentUser.CreateSubKey(RunKey))
-                key.SetValue(Program.GetName().Name, Program.Location);
+                key.SetValue(ValueName, Program.Location);
         }
 
         public static void Undo()
         {
             using (var key = Registry.CurrentUser.CreateSubKey(RunKey))
-                key.DeleteValue(Program.GetName().Name, false);
+                key.DeleteValue(ValueName, false);
         }
 
         public static bool IsEnabled()
         {
             using (var key = Registry.CurrentUser.OpenSubKey(RunKey))
-                return key != null && key.GetValue(Program.GetName().Name) != null;
+                return key != null && key.GetValue(ValueName) != null;
         }
     }
 }

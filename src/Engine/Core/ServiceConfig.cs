@@ -18,21 +18,23 @@ namespace BloggerAutoPosterService.Engine.Core
             if (!readConfig)
                 return;
 
-            BlogUrl = ConfigManager.GetConfigData("BlogUrl");
-            FeedToParse = splitList(ConfigManager.GetConfigData("FeedToParse"));
-            GooglePlusUserId = splitList(ConfigManager.GetConfigData("GooglePlusUserId"));
-            IsProxyEnabled = bool.Parse(ConfigManager.GetConfigData("IsProxyEnabled"));
-            Password = ConfigManager.GetConfigData("Password");
-            PostAt = ConfigManager.GetConfigData("PostAt");
-            ProxyServerAddress = ConfigManager.GetConfigData("ProxyServerAddress");
-            ProxyServerPassword = ConfigManager.GetConfigData("ProxyServerPassword");
-            ProxyServerPort = int.Parse(ConfigManager.GetConfigData("ProxyServerPort"));
-            ProxyServerUserName = ConfigManager.GetConfigData("ProxyServerUserName");
-            ReadSitesDataIntervalMin = int.Parse(ConfigManager.GetConfigData("ReadSitesDataIntervalMin"));
-            Tag = ConfigManager.GetConfigData("Tag");
-            Title = ConfigManager.GetConfigData("Title");
-            UsePersianDate = bool.Parse(ConfigManager.GetConfigData("UsePersianDate"));
-            UserName = ConfigManager.GetConfigData("UserName");
+            var settings = ConfigManager.GetConfigData();
+            Func<string, string> getConfigData = key => settings[key] == null ? null : settings[key].Value;
+            BlogUrl = getConfigData("BlogUrl");
+            FeedToParse = splitList(getConfigData("FeedToParse"));
+            GooglePlusUserId = splitList(getConfigData("GooglePlusUserId"));
+            IsProxyEnabled = bool.Parse(getConfigData("IsProxyEnabled"));
+            Password = getConfigData("Password");
+            PostAt = getConfigData("PostAt");
+            ProxyServerAddress = getConfigData("ProxyServerAddress");
+            ProxyServerPassword = getConfigData("ProxyServerPassword");
+            ProxyServerPort = int.Parse(getConfigData("ProxyServerPort"));
+            ProxyServerUserName = getConfigData("ProxyServerUserName");
+            ReadSitesDataIntervalMin = int.Parse(getConfigData("ReadSitesDataIntervalMin"));
+            Tag = getConfigData("Tag");
+            Title = getConfigData("Title");
+            UsePersianDate = bool.Parse(getConfigData("UsePersianDate"));
+            UserName = getConfigData("UserName");
         }
 
         public string BlogUrl { get; private set; }

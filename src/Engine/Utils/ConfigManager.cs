@@ -14,12 +14,11 @@ namespace BloggerAutoPosterService.Engine.Utils
         }
 
         /// <summary>
-        /// Returns null when the key is missing.
+        /// All saved settings, read from the file once.
         /// </summary>
-        public static string GetConfigData(string key)
+        public static KeyValueConfigurationCollection GetConfigData()
         {
-            var setting = openConfig().AppSettings.Settings[key];
-            return setting == null ? null : setting.Value;
+            return openConfig().AppSettings.Settings;
         }
 
         public static void SetConfigData(string key, string value)
