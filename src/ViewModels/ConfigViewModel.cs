@@ -1,5 +1,3 @@
-using System.Linq;
-
 namespace BloggerAutoPoster.Infrastructure.ViewModels
 {
     using Common.Mvvm;
